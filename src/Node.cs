@@ -30,6 +30,12 @@ namespace JetpackMan
         //and finally it has a grid location.
         public Vector2 warpGridLocation;
 
+        // A cell with no warp: weight 10, and Vector2.Zero, which loadLevel reads as no warp.
+        public Node(bool _hasStamp, bool _hasPackage, bool _openOnLeft, bool _openOnTop, bool _openOnRight, bool _openOnBottom)
+            : this(_hasStamp, _hasPackage, _openOnLeft, _openOnTop, _openOnRight, _openOnBottom, 10, Vector2.Zero)
+        {
+        }
+
         public Node(bool _hasStamp, 
                     bool _hasPackage, 
                     bool _openOnLeft, 
