@@ -818,7 +818,7 @@ namespace JetpackMan
 
 					///processes exit, or allows user to go back to title screen to start over
 					else if (currentGamepad[i].Buttons.Back == ButtonState.Pressed && previousGamepad[i].Buttons.Back == ButtonState.Released ||
-						currentKeyboard.IsKeyDown(Keys.Escape))
+						currentKeyboard.IsKeyDown(Keys.Escape) && previousKeyboard.IsKeyUp(Keys.Escape))
 					{
 						this.Exit();
 					}
@@ -852,7 +852,7 @@ namespace JetpackMan
 
 			#region post processing for guide buy and exit
 			// This runs in every state. Back or Escape from any player sends the game to state 3,
-			// and in state 3 the check above then exits.
+			// and a new press there exits.
 			foreach (Player p in players)
 			{
 				if (p.currentGamepad.Buttons.Back == ButtonState.Pressed ||
