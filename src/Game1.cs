@@ -296,7 +296,7 @@ namespace JetpackMan
 
 					///Next, we process input to select which item we have chosen
 					if (currentGamepad[i].DPad.Up == ButtonState.Pressed && previousGamepad[i].DPad.Up == ButtonState.Released ||
-						currentKeyboard.IsKeyDown(Keys.Up) && previousKeyboard.IsKeyUp(Keys.Up) ||
+						i == 0 && currentKeyboard.IsKeyDown(Keys.Up) && previousKeyboard.IsKeyUp(Keys.Up) ||
 						currentGamepad[i].ThumbSticks.Left.Y > 0 && previousGamepad[i].ThumbSticks.Left.Y == 0)
 					{
 						// The menu has three items, 0 to 2, and is clamped without wrap-around.
@@ -304,7 +304,7 @@ namespace JetpackMan
 					}
 
 					if (currentGamepad[i].DPad.Down == ButtonState.Pressed && previousGamepad[i].DPad.Down == ButtonState.Released ||
-						currentKeyboard.IsKeyDown(Keys.Down) && previousKeyboard.IsKeyUp(Keys.Down) ||
+						i == 0 && currentKeyboard.IsKeyDown(Keys.Down) && previousKeyboard.IsKeyUp(Keys.Down) ||
 						currentGamepad[i].ThumbSticks.Left.Y < 0 && previousGamepad[i].ThumbSticks.Left.Y == 0)
 					{
 						titleItemSelected = Math.Min(2, titleItemSelected + 1);
@@ -331,10 +331,10 @@ namespace JetpackMan
 				///Loop through the Players, which consist of Player and Player2 objects (Player1 is default)
 				foreach (Player p in players)
 				{
-					// Every player's Start or the P key toggles pause. Two presses in one frame
-					// cancel each other.
+					// Every player's Start toggles pause, and the P key once a frame. Two presses in
+					// one frame cancel each other.
 					if (p.currentGamepad.Buttons.Start == ButtonState.Pressed && p.previousGamepad.Buttons.Start == ButtonState.Released ||
-					currentKeyboard.IsKeyDown(Keys.P) && previousKeyboard.IsKeyUp(Keys.P))
+					p == players[0] && currentKeyboard.IsKeyDown(Keys.P) && previousKeyboard.IsKeyUp(Keys.P))
 					{
 						if (!isPaused)
 						{
@@ -701,8 +701,7 @@ namespace JetpackMan
 					///meaning that all of them have collected. If so...
 					if (stamps.Count() == 0 && packages.Count() == 0)
 					{
-						// The trial ends after stage 1 of the second level (index 1). The pause
-						// shortcut below checks level 0, so the two trial checks differ.
+						// The trial ends after stage 1 of the second level (index 1).
 						if (Guide.IsTrialMode && currentStage == 1 && currentLevel == 1)
 						{
 							///...if in TRIAL Mode, stop current game and show the trial over screen
@@ -732,7 +731,7 @@ namespace JetpackMan
 					if (currentKeyboard.IsKeyDown(Keys.Enter))
 					{
 						///game can also end in pause screen
-						if (Guide.IsTrialMode && currentStage == 1 && currentLevel == 0)
+						if (Guide.IsTrialMode && currentStage == 1 && currentLevel == 1)
 						{
 							gameState = 3;
 						}
