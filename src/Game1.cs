@@ -174,8 +174,8 @@ namespace JetpackMan
 			#region gameState 0, Title Screen
 			if (gameState == 0)
 			{
-				///loop over possible players to control the title screen
-				for (int i = 0; i <= (int)PlayerIndex.Three; i++)
+				///loop over possible players to control the title screen, until one of them starts the game
+				for (int i = 0; i <= (int)PlayerIndex.Three && gameState == 0; i++)
 				{
 					///check if player presses A or start
 					if (currentGamepad[i].Buttons.Start == ButtonState.Pressed && previousGamepad[i].Buttons.Start == ButtonState.Released ||
