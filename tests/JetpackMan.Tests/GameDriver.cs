@@ -68,7 +68,21 @@ namespace JetpackMan.Tests
         public void StartGame()
         {
             Press(Keys.Enter);
-            Frames(Game.newLevelTime + 1);
+            Settle();
+        }
+
+        /// <summary>
+        /// Runs frames, drawing only the last, until no title card, stage banner or stage-end wait
+        /// is counting.
+        /// </summary>
+        public void Settle()
+        {
+            for (int i = 0; i < 2000 && (Game.gameState == 2 || Game.gameState == 1 && (Game.newStageTime > 0 || Game.completeLevelTime > 0)); i++)
+            {
+                Game.SuppressDraw();
+                Game.RunOneFrame();
+            }
+            Game.RunOneFrame();
         }
 
         public void Dispose()
