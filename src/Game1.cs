@@ -186,6 +186,7 @@ namespace JetpackMan
 						if (showCredits)
 						{
 							showCredits = false;
+							break;
 						}
 						/// Next, if the title screen is showing the 'waiting for player confirmation' window, then load the game because a second player has pressed A/Start
 						else if (waitingForSecondPlayer && i != (int)players[0].playerIndex)
