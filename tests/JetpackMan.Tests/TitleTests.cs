@@ -11,6 +11,53 @@ namespace JetpackMan.Tests
         }
 
         [Fact]
+        public void UpAndDownAreClampedToTheThreeItemsAndEscapeGoesToGameOver()
+        {
+            using (var driver = new GameDriver())
+            {
+                driver.Press(Keys.Up);
+                Assert.Equal(0, Selected(driver));
+                for (int i = 0; i < 3; i++)
+                    driver.Press(Keys.Down);
+                Assert.Equal(2, Selected(driver));
+                driver.Press(Keys.Up);
+                Assert.Equal(1, Selected(driver));
+
+                driver.Press(Keys.Escape);
+                Assert.Equal(3, driver.Game.gameState);
+            }
+        }
+
+        [Fact]
+        public void EnterClosesTheCreditsWithoutStartingAGame()
+        {
+            using (var driver = new GameDriver())
+            {
+                driver.Game.showCredits = true;
+                driver.Frames(1);
+                driver.Press(Keys.Enter);
+                Assert.False(driver.Game.showCredits);
+                Assert.Equal(0, driver.Game.gameState);
+                Assert.Empty(driver.Players);
+            }
+        }
+
+        [Fact]
+        public void VersusStartsBothCharactersOnLevelOne()
+        {
+            using (var driver = new GameDriver())
+            {
+                driver.Press(Keys.Down);
+                driver.Press(Keys.Down);
+                driver.StartGame();
+                Assert.False(driver.Game.waitingForSecondPlayer);
+                Assert.Equal(new[] { 0, 1 }, driver.Players.ConvertAll(p => p.character));
+                Assert.Equal(0, driver.Game.currentLevel);
+                Assert.Equal(1, driver.Game.gameState);
+            }
+        }
+
+        [Fact]
         public void DownOnceChoosesSidWhoSteersWithWasd()
         {
             using (var driver = new GameDriver())
