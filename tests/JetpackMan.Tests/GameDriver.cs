@@ -71,6 +71,13 @@ namespace JetpackMan.Tests
             Settle();
         }
 
+        /// <summary>Calls the game's own loadLevel, then runs past its waits.</summary>
+        public void LoadLevel(int level, int stage)
+        {
+            typeof(Game1).GetMethod("loadLevel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Game, new object[] { level, stage });
+            Settle();
+        }
+
         /// <summary>
         /// Runs frames, drawing only the last, until no title card, stage banner or stage-end wait
         /// is counting.

@@ -197,9 +197,7 @@ namespace JetpackMan.Tests
                 driver.Frames(20);
                 Assert.Empty(footsteps);
 
-                typeof(Game1).GetMethod("loadLevel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(driver.Game, new object[] { 2, 1 });
-                driver.Settle();
+                driver.LoadLevel(2, 1);
                 driver.Badguys[0].waitTime = 0;
                 driver.Frames(2);
                 Assert.NotEmpty(footsteps);

@@ -1,5 +1,3 @@
-using System;
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -102,9 +100,7 @@ namespace JetpackMan.Tests
                     Assert.False(Guide.IsVisible);
                     Assert.Equal(1, driver.Game.gameState);
 
-                    typeof(Game1).GetMethod("loadLevel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(driver.Game, new object[] { 1, 1 });
-                    driver.Settle();
+                    driver.LoadLevel(1, 1);
                     CollectEverything(driver);
                     Assert.Equal(3, driver.Game.gameState);
                     driver.Frames(2);
