@@ -45,21 +45,15 @@ namespace JetpackMan.Tests
                 Assert.Equal(x - 5 * player.speed, player.position.X);
 
                 Place(player, FindCell(grid, n => n.openOnLeft && !n.openOnTop), MoveState.Left);
-                driver.Hold(Keys.Up);
-                driver.Frames(1);
-                driver.Release(Keys.Up);
+                driver.Press(Keys.Up);
                 Assert.Equal((int)MoveState.Left, player.facing);
 
                 Place(player, FindCell(grid, n => n.openOnLeft && n.openOnTop), MoveState.Left);
-                driver.Hold(Keys.Up);
-                driver.Frames(1);
-                driver.Release(Keys.Up);
+                driver.Press(Keys.Up);
                 Assert.Equal((int)MoveState.Up, player.facing);
 
                 Place(player, FindCell(grid, n => n.openOnLeft) + new Vector2(-20, 0), MoveState.Left);
-                driver.Hold(Keys.Right);
-                driver.Frames(1);
-                driver.Release(Keys.Right);
+                driver.Press(Keys.Right);
                 Assert.Equal((int)MoveState.Right, player.facing);
 
                 Vector2 wall = FindCell(grid, n => !n.openOnLeft && n.openOnRight);
