@@ -180,7 +180,7 @@ namespace JetpackMan
 					///check if player presses A or start
 					if (currentGamepad[i].Buttons.Start == ButtonState.Pressed && previousGamepad[i].Buttons.Start == ButtonState.Released ||
 						currentGamepad[i].Buttons.A == ButtonState.Pressed && previousGamepad[i].Buttons.A == ButtonState.Released ||
-						currentKeyboard.IsKeyDown(Keys.Enter) && previousKeyboard.IsKeyUp(Keys.Enter))
+						i == 0 && currentKeyboard.IsKeyDown(Keys.Enter) && previousKeyboard.IsKeyUp(Keys.Enter))
 					{
 						///if credits are being shown on screen, pressing START or ENTER 'resets' that condition, and returns user to title screen
 						if (showCredits)

@@ -71,6 +71,20 @@ namespace JetpackMan.Tests
             Settle();
         }
 
+        /// <summary>
+        /// Chooses Versus with Enter, hands the first player to the second pad as if that pad had
+        /// chosen it, then confirms with Enter, which is the first pad's.
+        /// </summary>
+        public void StartVersus()
+        {
+            while (Field<int>("titleItemSelected") < 2)
+                Press(Keys.Down);
+            if (!Game.waitingForSecondPlayer)
+                Press(Keys.Enter);
+            Players[0].playerIndex = Microsoft.Xna.Framework.PlayerIndex.Two;
+            StartGame();
+        }
+
         /// <summary>Calls the game's own loadLevel, then runs past its waits.</summary>
         public void LoadLevel(int level, int stage)
         {

@@ -41,9 +41,7 @@ namespace JetpackMan.Tests
         {
             using (var driver = new GameDriver())
             {
-                driver.Press(Keys.Down);
-                driver.Press(Keys.Down);
-                driver.StartGame();
+                driver.StartVersus();
                 Assert.Equal(2, driver.Players.Count);
 
                 driver.Press(Keys.P);

@@ -1,3 +1,4 @@
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 
@@ -43,15 +44,27 @@ namespace JetpackMan.Tests
         }
 
         [Fact]
-        public void VersusStartsBothCharactersOnLevelOne()
+        public void VersusWaitsForTheSecondPadBeforeStartingBothCharacters()
         {
             using (var driver = new GameDriver())
             {
                 driver.Press(Keys.Down);
                 driver.Press(Keys.Down);
-                driver.StartGame();
+                driver.Press(Keys.Enter);
+                Assert.True(driver.Game.waitingForSecondPlayer);
+                Assert.Equal(0, driver.Game.gameState);
+                Assert.Single(driver.Players);
+                Assert.Equal(PlayerIndex.One, driver.Players[0].playerIndex);
+
+                // Enter is the first pad's, so it cannot confirm for the second player.
+                driver.Press(Keys.Enter);
+                Assert.True(driver.Game.waitingForSecondPlayer);
+                Assert.Single(driver.Players);
+
+                driver.StartVersus();
                 Assert.False(driver.Game.waitingForSecondPlayer);
                 Assert.Equal(new[] { 0, 1 }, driver.Players.ConvertAll(p => p.character));
+                Assert.Equal(PlayerIndex.One, driver.Players[1].playerIndex);
                 Assert.Equal(0, driver.Game.currentLevel);
                 Assert.Equal(1, driver.Game.gameState);
             }
