@@ -107,10 +107,10 @@ namespace JetpackMan
             topPos1++;
             topPos2++;
 
-            // Past 640 a layer jumps back to -640. Because both layers move one unit per frame,
+            // At 640 a layer jumps back to -640. Because both layers move one unit per frame,
             // they stay 640 apart and the band never shows a gap.
-            if (topPos1 > 640) topPos1 = -640;
-            if (topPos2 > 640) topPos2 = -640;
+            if (topPos1 >= 640) topPos1 = -640;
+            if (topPos2 >= 640) topPos2 = -640;
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace JetpackMan
                                                     }
                                                     else
                                                     {
-                                                        swap = gCost[currentX, currentY] + 10;
+                                                        swap = gCost[currentX, currentY] + grid[currentX + j, currentY + i].weight;
                                                         if (swap < gCost[currentX + j, currentY + i])
                                                         {
                                                             parentX[currentX + j, currentY + i] = currentX;
@@ -236,7 +236,7 @@ namespace JetpackMan
                                                             {
                                                                 if (openX[openList[a]] == currentX + j && openY[openList[a]] == currentY + i)
                                                                 {
-                                                                    fCost[openList[a]] = fCost[openList[a]] + 10;
+                                                                    fCost[openList[a]] = gCost[currentX + j, currentY + i] + hCost[openList[a]];
                                                                     currentID = a;
                                                                     while (currentID != 1)
                                                                     {

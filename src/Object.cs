@@ -48,9 +48,7 @@ namespace JetpackMan
         #region Methods
         public Vector2 CenterPosition()
         {
-            // Uses the full texture size, so for a multi-frame strip the point lies to the right
-            // of the visible frame's centre.
-            return new Vector2(position.X + animation.Texture.Width / 2, position.Y + animation.Texture.Height / 2);
+            return new Vector2(position.X + animation.FrameWidth / 2, position.Y + animation.FrameHeight / 2);
         }
 
         public bool Collides(Vector2 target, float targetRadius)
