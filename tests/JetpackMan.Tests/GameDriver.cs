@@ -77,10 +77,9 @@ namespace JetpackMan.Tests
         /// </summary>
         public void StartVersus()
         {
-            while (Field<int>("titleItemSelected") < 2)
-                Press(Keys.Down);
-            if (!Game.waitingForSecondPlayer)
-                Press(Keys.Enter);
+            Press(Keys.Down);
+            Press(Keys.Down);
+            Press(Keys.Enter);
             Players[0].playerIndex = Microsoft.Xna.Framework.PlayerIndex.Two;
             StartGame();
         }

@@ -5,12 +5,10 @@ namespace JetpackMan.Tests
 {
     public class PauseTests
     {
-        /// <summary>Holds Enter while paused until the stage ends, then runs past its waits.</summary>
+        /// <summary>Presses Enter while paused, which ends the stage, then runs past its waits.</summary>
         static void SkipStage(GameDriver driver)
         {
-            driver.Hold(Keys.Enter);
-            driver.Frames(2);
-            driver.Release(Keys.Enter);
+            driver.Press(Keys.Enter);
             driver.Settle();
         }
 
