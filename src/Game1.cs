@@ -386,7 +386,7 @@ namespace JetpackMan
 
 					#region Player and Items Variable Setup
 
-					bool playersAreAliveAndPlaying = true;
+					bool allPlayersAreOut = true;
 
 					#endregion
 
@@ -400,7 +400,7 @@ namespace JetpackMan
 						if (p.lives >= 0)
 						{
 							//since player is alive, there are still living and active players
-							playersAreAliveAndPlaying = false;
+							allPlayersAreOut = false;
 
 							//Process input for player movement w/ keyboard 
 							if (p.isMoving)
@@ -498,7 +498,7 @@ namespace JetpackMan
 							#endregion
 
 							#region player and warp
-							///Here, player is moved along its way; an extra life plays the life sound
+							///Here, player is moved along its way; a respawn plays the life sound
 							if (p.Move())
 							{
 								sLife.Play(0.35f, 0.0f, 0.0f);
@@ -609,7 +609,7 @@ namespace JetpackMan
 									///using the 2d distance formula to the current player position
 									///with a check to figure out if the player is active (not dead)
 									float minDistance = 1000000;
-									bool Collides = false;
+									bool foundPlayer = false;
 									foreach (Player p in players)
 									{
 										// Powered-up players are left out, so badguys do not chase
@@ -621,14 +621,14 @@ namespace JetpackMan
 												minDistance = Vector2.Distance(b.position, p.position);
 												b.targetGridPositionX = p.gridPositionX;
 												b.targetGridPositionY = p.gridPositionY;
-												Collides = true;
+												foundPlayer = true;
 												b.isPatrolling = false;
 											}
 										}
 									}
 									// With no player to chase and no patrol running, the target
 									// becomes the badguy's own cell, which triggers Patrol below.
-									if (!Collides && !b.isPatrolling)
+									if (!foundPlayer && !b.isPatrolling)
 									{
 										b.targetGridPositionX = b.gridPositionX;
 										b.targetGridPositionY = b.gridPositionY;
@@ -666,22 +666,22 @@ namespace JetpackMan
 
 								///Badguys can also travel thru the warps:
 								///Collides check against the warp, and in case it did, we set up baddie to warp through
-								bool badgyHitWarp = false;
+								bool badguyHitWarp = false;
 								foreach (Warp w in warps)
 								{
 									if (w.Collides(b.position, b.type.radius))
 									{
-										if (!badgyHitWarp)
+										if (!badguyHitWarp)
 										{
 											// As with players, only the first overlapping warp
 											// counts, and isWarping stays set until the badguy is
 											// off all warps.
 											b.Warp(w.warpToPosition);
 										}
-										badgyHitWarp = true;
+										badguyHitWarp = true;
 									}
 								}
-								if (!badgyHitWarp)
+								if (!badguyHitWarp)
 								{
 									b.isWarping = false;
 								}
@@ -694,7 +694,7 @@ namespace JetpackMan
 					levels[0].updateTop();
 
 					///if all players are dead, stop updating game and switch to gameState 3
-					if (playersAreAliveAndPlaying)
+					if (allPlayersAreOut)
 						gameState = 3;
 
 					#region Checks to see if all objects (packages and stamps) are collected
@@ -966,7 +966,7 @@ namespace JetpackMan
 						}
 
 						Texture2D modifiedTexture;
-						Rectangle modifiedAnimationPlayer;
+						Rectangle modifiedSourceRectangle;
 						// The first quarter of SuperTime is full super; below SuperTime / 4 (125
 						// of 500) the sprite flashes.
 						if (p.superTime > 0 && p.superTime > SuperTime / 4)
@@ -974,8 +974,8 @@ namespace JetpackMan
 							///deteremine if player is super or 'flashing'
 							///second if statement is used to always draw super, otherwise draw normal (or 'mixed') if too close
 							modifiedTexture = p.superAnimationPlayer.Animation.Texture;
-							modifiedAnimationPlayer = p.superAnimationPlayer.NextRect(gameTime);
-							spriteBatch.Draw(modifiedTexture, p.position, modifiedAnimationPlayer, Color.White,
+							modifiedSourceRectangle = p.superAnimationPlayer.NextRect(gameTime);
+							spriteBatch.Draw(modifiedTexture, p.position, modifiedSourceRectangle, Color.White,
 							0.0f, Vector2.Zero, 1.0f, flipEffect, 0.3f);
 						}
 						else if (p.superTime > 0 && p.superTime <= SuperTime / 4)
@@ -985,22 +985,22 @@ namespace JetpackMan
 							if (p.flash >= 0 && p.flash <= 10)
 							{
 								modifiedTexture = p.animationPlayer.Animation.Texture;
-								modifiedAnimationPlayer = p.animationPlayer.NextRect(gameTime);
+								modifiedSourceRectangle = p.animationPlayer.NextRect(gameTime);
 							}
 							else
 							{
 								modifiedTexture = p.superAnimationPlayer.Animation.Texture;
-								modifiedAnimationPlayer = p.superAnimationPlayer.NextRect(gameTime);
+								modifiedSourceRectangle = p.superAnimationPlayer.NextRect(gameTime);
 							}
-							spriteBatch.Draw(modifiedTexture, p.position, modifiedAnimationPlayer, Color.White,
+							spriteBatch.Draw(modifiedTexture, p.position, modifiedSourceRectangle, Color.White,
 							0.0f, Vector2.Zero, 1.0f, flipEffect, 0.3f);
 						}
 						///otherwise, draw a plain non-mixed character
 						else
 						{
 							modifiedTexture = p.animationPlayer.Animation.Texture;
-							modifiedAnimationPlayer = p.animationPlayer.NextRect(gameTime);
-							spriteBatch.Draw(modifiedTexture, p.position, modifiedAnimationPlayer, Color.White,
+							modifiedSourceRectangle = p.animationPlayer.NextRect(gameTime);
+							spriteBatch.Draw(modifiedTexture, p.position, modifiedSourceRectangle, Color.White,
 							0.0f, Vector2.Zero, 1.0f, flipEffect, 0.3f);
 						}
 					}
@@ -1022,7 +1022,7 @@ namespace JetpackMan
 					{
 						flipEffect = SpriteEffects.None;
 					}
-					spriteBatch.Draw(b.animationPlayer.Animation.Texture, new Vector2((float)b.position.X, (float)b.position.Y), b.animationPlayer.NextRect(gameTime), Color.White,
+					spriteBatch.Draw(b.animationPlayer.Animation.Texture, b.position, b.animationPlayer.NextRect(gameTime), Color.White,
 					0.0f, Vector2.Zero, 1.0f, flipEffect, 0.3f);
 				}
 				#endregion
