@@ -33,7 +33,7 @@ namespace JetpackMan
         public int patrolIndex;
         public int pathLength;
         public int pathStep;
-        public int facing = 1;
+        public int facing = (int)MoveState.Up;
 
         public Vector2[] patrolGrid = new Vector2[4];
         /// <summary>
@@ -100,15 +100,14 @@ namespace JetpackMan
 
         public void Move()
         {
-            // Facing values: 0 left, 1 up, 2 right, 3 down; any other value leaves the position
-            // unchanged.
-            if (facing == 0)
+            // Any other facing value leaves the position unchanged.
+            if (facing == (int)MoveState.Left)
                 position.X -= type.speed;
-            if (facing == 1)
+            if (facing == (int)MoveState.Up)
                 position.Y -= type.speed;
-            if (facing == 2)
+            if (facing == (int)MoveState.Right)
                 position.X += type.speed;
-            if (facing == 3)
+            if (facing == (int)MoveState.Down)
                 position.Y += type.speed;
         }
 
@@ -121,28 +120,28 @@ namespace JetpackMan
             // result overrides the horizontal one.
             if (gridPositionX < nextX)
             {
-                facing = 2;
+                facing = (int)MoveState.Right;
                 flipTexture = true;
                 animationPlayer.PlayAnimation(type.sideAnimation);
             }
 
             if (gridPositionX > nextX)
             {
-                facing = 0;
+                facing = (int)MoveState.Left;
                 flipTexture = false;
                 animationPlayer.PlayAnimation(type.sideAnimation);
             }
 
             if (gridPositionY < nextY)
             {
-                facing = 3;
+                facing = (int)MoveState.Down;
                 animationPlayer.PlayAnimation(type.downAnimation);
             }
 
             if (gridPositionY > nextY)
             {
-            facing = 1;
-            animationPlayer.PlayAnimation(type.upAnimation);
+                facing = (int)MoveState.Up;
+                animationPlayer.PlayAnimation(type.upAnimation);
             }
         }
 
@@ -198,7 +197,7 @@ namespace JetpackMan
             {
                 position = startPosition;
                 isDead = false;
-                facing = 1;
+                facing = (int)MoveState.Up;
                 animationPlayer.PlayAnimation(type.upAnimation);
                 isMoving = true;
                 gridPositionX = (int)position.X / 40;

@@ -415,30 +415,29 @@ namespace JetpackMan
 								///while at a grid position, allow turning (change direction)
 								if (p.AtGrid())
 								{
-									// Facings are 0 left, 1 up, 2 right, 3 down, matching the four
-									// open-side flags of the cell.
-									if (p.nextFacing == 0 && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnLeft)
+									// Each facing matches one of the four open-side flags of the cell.
+									if (p.nextFacing == (int)MoveState.Left && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnLeft)
 									{
 										p.UpdateFacing();
 									}
-									else if (p.nextFacing == 1 && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnTop)
+									else if (p.nextFacing == (int)MoveState.Up && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnTop)
 									{
 										p.UpdateFacing();
 									}
-									else if (p.nextFacing == 2 && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnRight)
+									else if (p.nextFacing == (int)MoveState.Right && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnRight)
 									{
 										p.UpdateFacing();
 									}
-									else if (p.nextFacing == 3 && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnBottom)
+									else if (p.nextFacing == (int)MoveState.Down && levels[0].grid[p.gridPositionX, p.gridPositionY].openOnBottom)
 									{
 										p.UpdateFacing();
 									}
 
 									///A bit confusing, but these conditions determine if we can continue in the direction we're going
-									if ((p.facing == 0 && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnLeft) ||
-										p.facing == 1 && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnTop ||
-										p.facing == 2 && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnRight ||
-										p.facing == 3 && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnBottom)
+									if ((p.facing == (int)MoveState.Left && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnLeft) ||
+										p.facing == (int)MoveState.Up && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnTop ||
+										p.facing == (int)MoveState.Right && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnRight ||
+										p.facing == (int)MoveState.Down && !levels[0].grid[p.gridPositionX, p.gridPositionY].openOnBottom)
 									{
 										//set 'im at a wall' bool to true, meaning im stuck
 										p.atWall = true;

@@ -125,10 +125,10 @@ namespace JetpackMan
             {
                 randomTarget = rand.Next(0, 4);
 
-                if (randomTarget == 0 && grid[startX, startY].openOnLeft && currentFacing != 2) { endX = startX - 1; endY = startY; }
-                if (randomTarget == 1 && grid[startX, startY].openOnTop && currentFacing != 3) { endX = startX; endY = startY - 1; }
-                if (randomTarget == 2 && grid[startX, startY].openOnRight && currentFacing != 0) { endX = startX + 1; endY = startY; }
-                if (randomTarget == 3 && grid[startX, startY].openOnBottom && currentFacing != 1) { endX = startX; endY = startY + 1; }
+                if (randomTarget == (int)MoveState.Left && grid[startX, startY].openOnLeft && currentFacing != (int)MoveState.Right) { endX = startX - 1; endY = startY; }
+                if (randomTarget == (int)MoveState.Up && grid[startX, startY].openOnTop && currentFacing != (int)MoveState.Down) { endX = startX; endY = startY - 1; }
+                if (randomTarget == (int)MoveState.Right && grid[startX, startY].openOnRight && currentFacing != (int)MoveState.Left) { endX = startX + 1; endY = startY; }
+                if (randomTarget == (int)MoveState.Down && grid[startX, startY].openOnBottom && currentFacing != (int)MoveState.Up) { endX = startX; endY = startY + 1; }
             }
 
             firstMove = true;
@@ -179,13 +179,13 @@ namespace JetpackMan
                         {
                             // On the first expansion only, the step opposite the current facing is
                             // blocked, so the mover never plans to turn straight around.
-                            if (!(j == -1 && i == 0 && firstMove && currentFacing == 2))
+                            if (!(j == -1 && i == 0 && firstMove && currentFacing == (int)MoveState.Right))
                             {
-                                if (!(j == 0 && i == -1 && firstMove && currentFacing == 3))
+                                if (!(j == 0 && i == -1 && firstMove && currentFacing == (int)MoveState.Down))
                                 {
-                                    if (!(j == 0 && i == 1 && firstMove && currentFacing == 1))
+                                    if (!(j == 0 && i == 1 && firstMove && currentFacing == (int)MoveState.Up))
                                     {
-                                        if (!(j == 1 && i == 0 && firstMove && currentFacing == 0))
+                                        if (!(j == 1 && i == 0 && firstMove && currentFacing == (int)MoveState.Left))
                                         {
                                             //first make sure that it's within the grid bounds.
                                             if (currentX + j > -1 & currentY + i > -1 && currentX + j < gridLength0 && currentY + i < gridLength1 && openOrClosed[currentX + j, currentY + i] != nodeIsClosed)
