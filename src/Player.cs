@@ -167,7 +167,7 @@ namespace JetpackMan
             {
                 // Angle in degrees from the right, counter-clockwise, with up positive; for
                 // example a stick at (0, 1) gives 90, which means Up.
-                angle = (Math.Atan2(currentGamepad.ThumbSticks.Left.Y - 0f, currentGamepad.ThumbSticks.Left.X - 0f)) * (180.0 / Math.PI);
+                angle = Math.Atan2(currentGamepad.ThumbSticks.Left.Y, currentGamepad.ThumbSticks.Left.X) * (180.0 / Math.PI);
                 // At exactly ±45 or ±135 the earlier branch wins.
                 if (angle <= 45 && angle >= -45)
                 {
