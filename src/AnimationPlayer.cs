@@ -76,8 +76,7 @@ namespace JetpackMan
             }
             // Frames are squares the height of the texture, laid left to right; for example frame
             // 2 of a 32-pixel-high strip starts at x = 64.
-            Rectangle source = new Rectangle(FrameIndex * Animation.Texture.Height, 0, Animation.Texture.Height, Animation.Texture.Height);
-            return source;
+            return new Rectangle(FrameIndex * Animation.Texture.Height, 0, Animation.Texture.Height, Animation.Texture.Height);
         }
 
     }
